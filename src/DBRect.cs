@@ -3,8 +3,6 @@
  * a database column. DataBaseString writes Page,X,Y,Width,Height, and Create parses that same
  * five-field order back into a new DBRect.
  */
-using ReceiptDB.Helper;
-using System;
 
 namespace ReceiptDB.Model
 {
