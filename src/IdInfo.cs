@@ -13,7 +13,7 @@ namespace ReceiptDB.Model
     internal sealed class IdInfo
     {
         /// <summary>
-        /// IdInfo
+        /// Id
         /// </summary>
         public long Id { get; set; }
 
